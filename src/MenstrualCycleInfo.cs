@@ -13,6 +13,14 @@ namespace LadyCalendar
     }
 
     /// <summary>
+    ///   The attribute that marks properties that are never serialized
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    class NotSerializeAttribute : Attribute
+    {
+    }
+
+    /// <summary>
     ///   Holds information about a menstrual cycle
     /// </summary>    
     public class MenstrualCycleInfo : IComparer<MenstrualCycleInfo>
