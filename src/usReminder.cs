@@ -41,6 +41,8 @@ namespace LadyCalendar
 
             lblYear.Text = frmMain.CurrentLocalization.GetMonthString(mcNavig.ActiveMonth.Year, mcNavig.ActiveMonth.Month);
             this.mcNavig.SelectDate(DateTime.Now.Date);
+            // Selecting does not raise DayClick, so _date and the fields follow today here.
+            this.mcNavig_DayClick(null, null);
         }
 
         private void hcbClose_Click(object sender, EventArgs e)
