@@ -268,13 +268,13 @@ namespace LadyCalendar
                     MenstrualCycleInfo newCycle, oldCycle;
                     if (_curDate < _previousDuration)
                     {
-                        oldCycle = _previous;
-                        newCycle = _last;
+                        oldCycle = _last;
+                        newCycle = _previous;
                     }
                     else
                     {
-                        oldCycle = _last;
-                        newCycle = _previous;
+                        oldCycle = _previous;
+                        newCycle = _last;
                     }
                     if (oldCycle.DaysSpecification.DateSpecExists(_curDate))
                     {
