@@ -126,6 +126,18 @@ namespace LadyCalendar.Tests
             return null;
         }
 
+        /// <summary>
+        /// Shows the day's month as the arrows do, then clicks the day as the mouse does.
+        /// </summary>
+        protected static void ClickDay(Pabo.Calendar.MonthCalendar calendar, DateTime date)
+        {
+            calendar.ActiveMonth.Year = date.Year;
+            calendar.ActiveMonth.Month = date.Month;
+            typeof(Pabo.Calendar.MonthCalendar).GetMethod("ClickDay", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(calendar, new object[] { date.Date, MouseButtons.Left });
+            Application.DoEvents();
+        }
+
         /// <summary>A private field of the program's own classes, as the program joins them.</summary>
         protected static T Field<T>(object owner, string name)
         {
