@@ -22,10 +22,11 @@ namespace LadyCalendar.Tests
         /// <summary>The texts of the message boxes shown so far.</summary>
         protected readonly List<string> Messages = new List<string>();
 
+        private readonly string _dataFolder = Path.Combine(Path.GetTempPath(), "LadyCalendarTests", Guid.NewGuid().ToString("N"));
+
         protected ProgramTest()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME",
-                Path.Combine(Path.GetTempPath(), "LadyCalendarTests", Guid.NewGuid().ToString("N")));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _dataFolder);
             _dialogTimer.Interval = 20;
             _dialogTimer.Tick += AnswerDialog;
             _dialogTimer.Start();
@@ -37,6 +38,10 @@ namespace LadyCalendar.Tests
             foreach (Form form in new List<Form>(OpenForms()))
             {
                 form.Dispose();
+            }
+            if (Directory.Exists(_dataFolder))
+            {
+                Directory.Delete(_dataFolder, true);
             }
         }
 
