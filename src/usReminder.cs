@@ -108,13 +108,15 @@ namespace LadyCalendar
             }
             else
             {
-                ReminderNodeInfo info;
+                DateTime time;
+                bRes = DateTime.TryParse(cbWhen.Text, out time);
+                ReminderNodeInfo info = null;
                 // if remind with this date exists - get info in other case - create new info
                 if (_parentForm.ReminderCollection.IsExists(dt))
                 {
                     info = _parentForm.ReminderCollection[dt];
                 }
-                else
+                else if( bRes )
                 {
                     info = new ReminderNodeInfo();
                     _parentForm.ReminderCollection.Add(dt, info);
@@ -131,8 +133,6 @@ namespace LadyCalendar
                     }
                 }
 
-                DateTime time;
-                bRes = DateTime.TryParse(cbWhen.Text, out time);
                 if( bRes )
                 {
                     // set information
@@ -169,6 +169,8 @@ namespace LadyCalendar
                 ReminderNodeInfo info = _parentForm.ReminderCollection[dt];
                 tbWhat.Text = info.Name;
                 cbWhen.Text = cbWhen.Text = info.ShowTime.ToString(strId, System.Threading.Thread.CurrentThread.CurrentCulture);
+                // Set here too: the binding misses a time equal to the combo's last item.
+                hcbRemIco.IsHot = true;
                 tbDescr.Text = info.Message;
             }
             else
@@ -342,9 +344,11 @@ namespace LadyCalendar
         {
             if (_bKeyPresEmpty)
             {
-                // Fills in 12:00 in the culture's short time pattern. Through the binding, this
-                // also lights the reminder icon.
+                // Fills in 12:00 in the culture's short time pattern and lights the reminder icon.
+                // The binding misses this when 12:00 was the combo's last item: Mono raises no
+                // TextChanged then.
                 cbWhen.Text = new DateTime(1, 1, 1, 12, 0, 0).ToString(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern);
+				hcbRemIco.IsHot = true;
 				_bKeyPresEmpty = false;
             }
         }
