@@ -28,7 +28,8 @@ namespace LadyCalendar
             this.Name = "MessageBoxEx";
             this.Text = String.Empty;
             this.FormBorderStyle = FormBorderStyle.None;
-            this.StartPosition = FormStartPosition.CenterParent;
+            // Centred on the screen, like the main window: some callers show it without an owner.
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.ShowInTaskbar = false;
             this.ControlBox = false;
             this.MinimizeBox = false;
