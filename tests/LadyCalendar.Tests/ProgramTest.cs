@@ -105,7 +105,10 @@ namespace LadyCalendar.Tests
                 }
                 if (_answers.Count > 0 && _answers.Peek().Key.IsInstanceOfType(form))
                 {
-                    _answers.Dequeue().Value(form);
+                    // Run from the dialog's own loop, where the dialogs the answer opens are
+                    // answered too (the timer does not tick inside its own handler).
+                    Action<Form> answer = _answers.Dequeue().Value;
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
                 else
                 {

@@ -38,31 +38,19 @@ namespace LadyCalendar.Tests
             Application.DoEvents();
         }
 
-        /// <summary>
-        /// Runs the clicks from the dialog's own message loop, where the message boxes they show
-        /// are answered (the answering timer does not tick inside its own handler).
-        /// </summary>
-        private static void Later(Form form, Action clicks)
-        {
-            form.BeginInvoke(clicks);
-        }
-
         /// <summary>Enters codes in About one after the other, then closes it.</summary>
         private void AnswerAbout(Action<frmAbout> check, params string[] codes)
         {
             Answer<frmAbout>(about =>
             {
                 check(about);
-                Later(about, () =>
+                foreach (string code in codes)
                 {
-                    foreach (string code in codes)
-                    {
-                        Reply(DialogResult.OK);
-                        Type(about, "tbCode", code);
-                        Click(about, "btnRegister");
-                    }
-                    Click(about, "btnClose");
-                });
+                    Reply(DialogResult.OK);
+                    Type(about, "tbCode", code);
+                    Click(about, "btnRegister");
+                }
+                Click(about, "btnClose");
             });
         }
 
@@ -76,15 +64,13 @@ namespace LadyCalendar.Tests
                 Type(form, "tbConfirm", confirm);
                 if (refused)
                 {
-                    Later(form, () =>
-                    {
-                        Reply(DialogResult.OK);
-                        Click(form, "btnOk");
-                        form.DialogResult = DialogResult.Cancel;
-                    });
-                    return;
+                    Reply(DialogResult.OK);
                 }
                 Click(form, "btnOk");
+                if (refused)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
             });
         }
 
