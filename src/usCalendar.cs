@@ -411,6 +411,8 @@ namespace LadyCalendar
             // The last cycle is updated first so the redraw below uses the new settings.
             _parentForm.MenstrualCollection.UpdateLastCycle();
             mcMenstrual_MonthChanged(null, new Pabo.Calendar.MonthChangedEventArgs(_date.Month, _date.Year));
+            // The cycles may have been cleared or imported meanwhile, so the cycle-day label follows too.
+            this.UpdateCycleDay();
 
             //update color
             blOvulation.BackColor = frmMain.Settings.OvulationColor;
