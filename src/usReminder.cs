@@ -155,6 +155,9 @@ namespace LadyCalendar
 
         public void LoadRemInfo()
         {
+            // The reminders or the culture may have changed while the page was hidden (clear all
+            // data, import, language), so the stars and date labels are rebuilt as well.
+            this.mcNavig_MonthChanged(null, new MonthChangedEventArgs(mcNavig.ActiveMonth.Month, mcNavig.ActiveMonth.Year));
             LoadRemInfo(_date.Date);
         }
 
