@@ -147,6 +147,9 @@ namespace LadyCalendar
 						// Must be the same key export passes to SerializeDefaultDocument, or an
 						// exported file cannot be read back.
 						_parentForm.ParseCurrentDocument(soredDataDocument, "ENCODING_KEY_PLACEHOLDER");
+						// The imported language is shown at once, as SaveOptions does when it changes.
+						frmMain.CurrentLocalization = frmMain.LocalizationCollection[frmMain.Settings.Language];
+						_parentForm.LocalizeForm();
 						InitControls();
 					}
 					catch
