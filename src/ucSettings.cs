@@ -406,7 +406,7 @@ namespace LadyCalendar
       this.lblShowTips.ForeColor = Color.FromArgb(35, 86, 85);
       this.lblShowTips.Location = new Point(8, 337);
       this.lblShowTips.Name = "lblShowTips";
-      this.lblShowTips.Size = new Size(262, 15);
+      this.lblShowTips.Size = new Size(262, 16);
       this.lblShowTips.TabIndex = 60;
       this.lblShowTips.Text = "Show today tips";
       this.lblShowTips.TextAlign = ContentAlignment.MiddleLeft;
