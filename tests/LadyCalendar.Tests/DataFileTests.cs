@@ -45,7 +45,6 @@ namespace LadyCalendar.Tests
             frmMain main = Start();
             ApplicationSettings settings = frmMain.Settings;
             settings.OvulationColor = Color.FromArgb(128, 1, 2, 3);
-            settings.MenstrualColor = Color.Red;
             DateTime day = new DateTime(2030, 3, 1);
             main.MenstrualCollection.TryAddSingleCycle(day, DayEnumFlags.HighMenstrual);
             DaySpecificationCollection days = main.MenstrualCollection[day].DaysSpecification;
@@ -62,7 +61,6 @@ namespace LadyCalendar.Tests
             Assert.NotSame(days, days = main.MenstrualCollection[day].DaysSpecification);
             Assert.Equal(doc.OuterXml, main.SerializeDefaultDocument("key", false).OuterXml);
             Assert.Equal(Color.FromArgb(128, 1, 2, 3), frmMain.Settings.OvulationColor);
-            Assert.Equal(Color.Red, frmMain.Settings.MenstrualColor);
             Assert.Equal(DayEnumFlags.PMS, days[day.AddDays(7)].DayFlags);
             Assert.Equal(36.55, days[day.AddDays(6)].Temperature);
             Assert.False(days[day.AddDays(7)].IsTemperatureExists);

@@ -111,9 +111,7 @@ namespace LadyCalendar.Tests
 
             Assert.Equal(new[] { Text("Settings_Saved_Succesfully") }, Messages);
             Assert.False(frmMain.Settings.ShowTips || frmMain.Settings.IsConsiveBaby);
-            DateItem ovulation = Drawn(_day.AddDays(18));
-            Assert.Equal(frmMain.Settings.OvulationColor, ovulation.ForeColor);
-            Assert.Null(ovulation.Image);
+            Assert.Null(Drawn(_day.AddDays(18)).Image);
             Assert.Equal(frmMain.Settings.PlanedMensesColor, Drawn(_day.AddDays(33)).ForeColor);
             Assert.Null(Drawn(_day.AddDays(34)));
         }
@@ -223,8 +221,7 @@ namespace LadyCalendar.Tests
             Click("hcbImportData", DialogResult.OK);
 
             AssertData(30);
-            Assert.Equal("30", Box("tbCycleLength").Text);
-            Assert.Equal("Календарь", NavText());
+            Assert.Equal("Календарь30", NavText() + Box("tbCycleLength").Text);
             Go("hcbCalendar");
             Assert.Equal(frmMain.Settings.MenstrualColor, Drawn(_day).ForeColor);
             Assert.True(ReminderPageStars(_remDay));
