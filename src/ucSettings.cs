@@ -147,6 +147,9 @@ namespace LadyCalendar
 						// Must be the same key export passes to SerializeDefaultDocument, or an
 						// exported file cannot be read back.
 						_parentForm.ParseCurrentDocument(soredDataDocument, "ENCODING_KEY_PLACEHOLDER");
+						// The imported language is shown at once, as SaveOptions does when it changes.
+						frmMain.CurrentLocalization = frmMain.LocalizationCollection[frmMain.Settings.Language];
+						_parentForm.LocalizeForm();
 						InitControls();
 					}
 					catch
@@ -403,7 +406,7 @@ namespace LadyCalendar
       this.lblShowTips.ForeColor = Color.FromArgb(35, 86, 85);
       this.lblShowTips.Location = new Point(8, 337);
       this.lblShowTips.Name = "lblShowTips";
-      this.lblShowTips.Size = new Size(262, 15);
+      this.lblShowTips.Size = new Size(262, 16);
       this.lblShowTips.TabIndex = 60;
       this.lblShowTips.Text = "Show today tips";
       this.lblShowTips.TextAlign = ContentAlignment.MiddleLeft;
