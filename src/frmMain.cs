@@ -174,8 +174,8 @@ namespace LadyCalendar
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            string tip = GetTodayTip();
-            if (_bStarted && Settings.ShowTips && tip != null)
+            string tip = _bStarted && Settings.ShowTips ? GetTodayTip() : null;
+            if (tip != null)
             {
                 new MessageBoxEx(DialogButtons.Ok, tip).ShowDialog(this);
             }
