@@ -89,6 +89,8 @@ namespace LadyCalendar.Tests
         private void ChooseFile(string dialog, string path)
         {
             FileDialog fileDialog = Field<FileDialog>(_page, dialog);
+            // Mono's dialog refuses to open in a Desktop folder that the machine lacks.
+            fileDialog.InitialDirectory = Path.GetDirectoryName(path);
             Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog);
             Answer<Form>(f =>
             {
