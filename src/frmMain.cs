@@ -124,6 +124,8 @@ namespace LadyCalendar
             }
             // The pages read the culture while they are built.
             Thread.CurrentThread.CurrentCulture = CurrentLocalization.Culture;
+            // The cycles follow the saved settings from the start, as entering the Calendar page does.
+            _menstrualCollection.UpdateLastCycle();
 
             _calendar = new usCalendar(this, _ilDayIcons);
             _reminder = new usReminder(this);

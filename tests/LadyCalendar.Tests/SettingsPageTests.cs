@@ -73,7 +73,7 @@ namespace LadyCalendar.Tests
 
         private DateItem Drawn(DateTime date)
         {
-            MonthCalendar calendar = Field<MonthCalendar>(_cal, "mcMenstrual");
+            MonthCalendar calendar = Field<MonthCalendar>(Field<usCalendar>(_main, "_calendar"), "mcMenstrual");
             ClickDay(calendar, date);
             return calendar.Dates.Cast<DateItem>().FirstOrDefault(item => item.Date == date);
         }
@@ -246,7 +246,7 @@ namespace LadyCalendar.Tests
         }
 
         [Fact]
-        public void EverythingEnteredIsThereAfterARestart()
+        public void EverythingEnteredIsThereAfterARestartAndThePredictionsFollowIt()
         {
             EnterData();
             Go("hcbOptions");
@@ -256,6 +256,7 @@ namespace LadyCalendar.Tests
             _main = Start();
             AssertData(30);
             Assert.Equal("Календарь", NavText());
+            Assert.Equal(frmMain.Settings.OvulationColor, Drawn(_day.AddDays(16)).ForeColor);
         }
     }
 }
