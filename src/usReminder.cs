@@ -393,6 +393,8 @@ namespace LadyCalendar
             {
                 cbWhen.Text = new DateTime(2000, 1, 1, 12, 0, 0).ToString(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern);
             }
+            // A time is shown now; the binding may miss it under Mono, as in tbWhat_KeyUp.
+            hcbRemIco.IsHot = true;
         }
     }
 

@@ -110,16 +110,21 @@ namespace LadyCalendar.Tests
         }
 
         [Fact]
-        public void SaveRefusesAnEmptyNameOrTime()
+        public void SaveRefusesAnEmptyNameOrTimeThenTakesTheTimeFilledInOnLeaving()
         {
             Pick(A);
             When = Time(9, 0);
             Click("hcbSave", Yes);
-            Name = "Doctor";
+            When = "";
+            Type("Doctor");
             When = "";
             Click("hcbSave", Yes);
-            Assert.Equal(new[] { Text("Reminder_Cannot_Save"), Text("Reminder_Cannot_Save") }, Messages);
             Assert.False(_main.ReminderCollection.IsExists(A));
+
+            Invoke(_page, "cbWhen_Leave", Get<ComboBox>("cbWhen"));
+            Click("hcbSave", Yes);
+            Assert.Equal(new[] { Text("Reminder_Cannot_Save"), Text("Reminder_Cannot_Save"), Text("Reminder_Saved") }, Messages);
+            Assert.True(Marked(A));
         }
 
         [Fact]
