@@ -41,11 +41,11 @@ namespace LadyCalendar
                 tbCode.Name = "tbCode";
                 tbCode.SetBounds(15, 125, 290, 20);
                 Controls.Add(tbCode);
-                Button btnRegister = AddButton("btnRegister", "Register", 135);
+                Button btnRegister = AddButton("btnRegister", "Register", 110);
                 btnRegister.Click += btnRegister_Click;
                 AcceptButton = btnRegister;
             }
-            CancelButton = AddButton("btnClose", "Close", 225);
+            CancelButton = AddButton("btnClose", "Close", 210);
             LocalizationStorage.LocalizeControlsCollection(frmMain.CurrentLocalization, Controls, Name);
         }
 
@@ -65,7 +65,7 @@ namespace LadyCalendar
             Button button = new Button();
             button.Name = name;
             button.Text = text;
-            button.SetBounds(x, 155, 80, 25);
+            button.SetBounds(x, 155, 95, 25);
             Controls.Add(button);
             return button;
         }
