@@ -100,9 +100,9 @@ namespace LadyCalendar
             int rightIntervalBound = x;
             // The division is integer division, so the rounding does nothing. For example, a width
             // of 100 gives a step of 33, so lines are drawn at x, x+33, x+66 and x+99. No line
-            // falls exactly on x + 100. A width under 3 gives a step of 0, and the loop then never
-            // ends.
-            int rightIntereBoundDif = (int)Math.Round((double)(width / 3));
+            // falls exactly on x + 100. A width under 3 gives a step of 0, so the step is kept at
+            // 1 or more, or the loop would never end.
+            int rightIntereBoundDif = Math.Max(1, (int)Math.Round((double)(width / 3)));
             int topUnderlineBound = y;
             int bottomUnderlineBound = y + height;
             int delta = 0;
