@@ -112,9 +112,9 @@ namespace LadyCalendar
         /// </summary>        
         private DateTime m_startCycle;
         /// <summary>
-        /// Holds the end date in the current cycle
+        /// Holds the end date in the current cycle; until one is set the cycle is open
         /// </summary>        
-        private DateTime m_endCycle;
+        private DateTime m_endCycle = MenstrualCycleCollection.ClearMenstrualDate(DateTime.MaxValue);
 
         /// <summary>
         ///   Holds the custom calendar customizations for the current cycle

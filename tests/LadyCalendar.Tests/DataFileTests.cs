@@ -40,7 +40,7 @@ namespace LadyCalendar.Tests
         }
 
         [Fact]
-        public void EveryValueSurvivesTheRoundTripAndAWrongKeyChangesNothing()
+        public void EveryValueSurvivesTheRoundTripAWrongKeyChangesNothingAndAMissingEndLeavesACycleOpen()
         {
             frmMain main = Start();
             ApplicationSettings settings = frmMain.Settings;
@@ -66,6 +66,13 @@ namespace LadyCalendar.Tests
             Assert.False(days[day.AddDays(7)].IsTemperatureExists);
             Assert.Equal("two\r\nlines", main.ReminderCollection[day].Message);
             Assert.Equal(day.AddHours(18.5), main.ReminderCollection[day].ShowTime);
+
+            XmlElement cycle = doc.CreateElement(MenstrualCycleCollection.DEF_MENSTRUAL_CYCLE_INFO_NODE_NAME);
+            main.MenstrualCollection[day].Serialize(cycle, false);
+            cycle.RemoveAttribute("EndCycle");
+            MenstrualCycleInfo parsed = new MenstrualCycleInfo();
+            parsed.Parse(cycle);
+            Assert.False(parsed.IsFullCycle);
         }
     }
 }
