@@ -504,7 +504,7 @@ namespace LadyCalendar
             // Refreshes the buttons for the selected day. A null args value is passed because
             // DayClick ignores it.
             mcMenstrual_DayClick(null, null);
-            this.UpdateDay(mcMenstrual.SelectedDates[0]);
+            this.UpdateDay(dt);
         }
 
         private void hcButtonSex_Click(object sender, System.EventArgs e)
