@@ -225,9 +225,10 @@ namespace LadyCalendar
                 if (mb.DialogResult == DialogResult.OK)
                 {
                     DateTime t;
-                    // After "save and go", navigation is held back only when the time does not
-                    // parse, so the user stays to see the save error.
-                    bRes = !DateTime.TryParse(cbWhen.Text, out t);
+                    // After "save and go", navigation is held back when the save is refused (no
+                    // name or no time) or the time does not parse, so the user stays to see the
+                    // save error and the entry is kept.
+                    bRes = !hcbRemIco.IsHot || string.IsNullOrEmpty(tbWhat.Text) || !DateTime.TryParse(cbWhen.Text, out t);
                     this.hcbSave.PerformClick();
                 }
                     // user wants to stay here

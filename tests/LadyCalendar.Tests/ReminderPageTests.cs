@@ -230,7 +230,7 @@ namespace LadyCalendar.Tests
         }
 
         [Fact]
-        public void ATimeThatDoesNotParseSavesNothingAndYesStaysOnTheDay()
+        public void ATimeThatDoesNotParseOrNoNameSavesNothingAndYesStaysOnTheDay()
         {
             Pick(A);
             Type("Doctor");
@@ -244,6 +244,14 @@ namespace LadyCalendar.Tests
             Assert.False(Marked(A));
             string unvalid = Text("Reminder_Time_Unvalid");
             Assert.Equal(new[] { unvalid, Text("Reminder_Modified"), unvalid }, Messages);
+
+            Name = "";
+            When = Time(15, 30);
+            Descr = "Bring papers";
+            Pick(B, Yes, Yes);
+            Assert.Equal(A, Selected);
+            Assert.Equal("Bring papers", Descr);
+            Assert.Equal(Text("Reminder_Cannot_Save"), Messages.Last());
         }
     }
 }
