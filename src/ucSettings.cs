@@ -76,6 +76,7 @@ namespace LadyCalendar
 			frmAbout ab = new frmAbout(trialDaysRemained);
 			ab.Icon = this.ParentForm.Icon;
 			ab.ShowDialog(this.ParentForm);
+			ab.Dispose();
 		}
 
 		private void btnSetDefault_Click(object sender, EventArgs e)

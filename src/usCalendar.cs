@@ -168,6 +168,9 @@ namespace LadyCalendar
             {
                 DrowImage(gr, new Point(54, 3), _ilIcon.Images[8], ref isInitImage);
             }
+            gr.Dispose();
+            if (!isInitImage)
+                img.Dispose();
             // A day with flags but no icon still gets an item so its ForeColor shows. A day with
             // neither returns null and is left out of the calendar.
             if (isInitImage || dayFlags != 0)
