@@ -443,6 +443,9 @@ namespace LadyCalendar
                 // The start day counts as cycle day 1, and the cast drops the time of day: start
                 // Mar 1, now Mar 10 at 14:00 gives 9.58 + 1, so day 10.
                 int countOfDays = (int)((DateTime.Now - mInfo.StartCycle.Date).TotalDays + 1);
+                // The open last cycle starts at the planned menstruation, CycleDuration days after
+                // the last recorded start (see UpdateLastCycle), so the count goes on from that
+                // recorded start: start Mar 1 and CycleDuration 28, now Apr 7 gives day 38.
                 if (mInfo.EndCycle == DateTime.MaxValue.Date)
                 {
                     countOfDays += frmMain.Settings.CycleDuration;

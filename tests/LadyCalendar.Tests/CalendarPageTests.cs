@@ -91,6 +91,16 @@ namespace LadyCalendar.Tests
             Assert.Equal(DayEnumFlags.IsOvulation | DayEnumFlags.Boy, Day(_day.AddDays(14)).DayFlags);
         }
         [Fact]
+        public void TheCycleDayGoesOnFromTheLastRecordedStartPastThePlannedMenstruation()
+        {
+            Select(DateTime.Now.Date.AddDays(-37));
+            ClickPanel("pnlMenstr", "panel1_Click");
+
+            Assert.Equal(DateTime.MaxValue.Date, _main.MenstrualCollection[DateTime.Now.Date].EndCycle);
+            Assert.Equal(Text("MainForm_CycleDay", 38), Field<Label>(_page, "lblCycleDay").Text);
+        }
+
+        [Fact]
         public void StrengthButtonChangesOnlyThatFlag()
         {
             ClickDay(_calendar, _day);
