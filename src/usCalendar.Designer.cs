@@ -182,9 +182,9 @@ namespace LadyCalendar
             this.lblToday.TabIndex = 54;
             this.lblToday.Text = "Today";
             this.lblToday.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.lblToday.MouseLeave += new System.EventHandler(this.label6_MouseLeave);
-            this.lblToday.Click += new System.EventHandler(this.label6_Click);
-            this.lblToday.MouseEnter += new System.EventHandler(this.label6_MouseEnter);
+            this.lblToday.MouseLeave += new System.EventHandler(this.lblToday_MouseLeave);
+            this.lblToday.Click += new System.EventHandler(this.lblToday_Click);
+            this.lblToday.MouseEnter += new System.EventHandler(this.lblToday_MouseEnter);
             // 
             // pnCalendar
             // 
@@ -213,7 +213,7 @@ namespace LadyCalendar
             this.blOvulation.Size = new System.Drawing.Size(22, 22);
             this.blOvulation.SizeOfBorder = 1;
             this.blOvulation.TabIndex = 35;
-            this.blOvulation.Click += new System.EventHandler(this.borderedLabel2_Click);
+            this.blOvulation.Click += new System.EventHandler(this.blLegend_Click);
             // 
             // blPossPreg
             // 
@@ -225,7 +225,7 @@ namespace LadyCalendar
             this.blPossPreg.Size = new System.Drawing.Size(22, 22);
             this.blPossPreg.SizeOfBorder = 1;
             this.blPossPreg.TabIndex = 36;
-            this.blPossPreg.Click += new System.EventHandler(this.borderedLabel2_Click);
+            this.blPossPreg.Click += new System.EventHandler(this.blLegend_Click);
             // 
             // blMens
             // 
@@ -237,7 +237,7 @@ namespace LadyCalendar
             this.blMens.Size = new System.Drawing.Size(22, 22);
             this.blMens.SizeOfBorder = 1;
             this.blMens.TabIndex = 37;
-            this.blMens.Click += new System.EventHandler(this.borderedLabel2_Click);
+            this.blMens.Click += new System.EventHandler(this.blLegend_Click);
             // 
             // blPlanedMenses
             // 
@@ -249,7 +249,7 @@ namespace LadyCalendar
             this.blPlanedMenses.Size = new System.Drawing.Size(22, 22);
             this.blPlanedMenses.SizeOfBorder = 1;
             this.blPlanedMenses.TabIndex = 38;
-            this.blPlanedMenses.Click += new System.EventHandler(this.borderedLabel2_Click);
+            this.blPlanedMenses.Click += new System.EventHandler(this.blLegend_Click);
             // 
             // mcMenstrual
             // 
@@ -364,7 +364,7 @@ namespace LadyCalendar
             this.pnlMenstr.Name = "pnlMenstr";
             this.pnlMenstr.Size = new System.Drawing.Size(151, 80);
             this.pnlMenstr.TabIndex = 45;
-            this.pnlMenstr.Click += new System.EventHandler(this.panel1_Click);
+            this.pnlMenstr.Click += new System.EventHandler(this.pnlMenstr_Click);
             // 
             // lblMenses
             // 
@@ -377,7 +377,7 @@ namespace LadyCalendar
             this.lblMenses.TabIndex = 32;
             this.lblMenses.Text = "Menstruation";
             this.lblMenses.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblMenses.Click += new System.EventHandler(this.panel1_Click);
+            this.lblMenses.Click += new System.EventHandler(this.pnlMenstr_Click);
             // 
             // hcbMstrNormal
             // 
@@ -513,7 +513,7 @@ namespace LadyCalendar
             this.hcbInterMenses.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.hcbInterMenses.TextDirection = Direction.Clockwise;
             this.hcbInterMenses.TextOrientation = Orientation.Rotate;
-            this.hcbInterMenses.Click += new System.EventHandler(this.hotColdButton2_Click);
+            this.hcbInterMenses.Click += new System.EventHandler(this.hcbInterMenses_Click);
             // 
             // hcbRightArrow
             // 
@@ -555,8 +555,8 @@ namespace LadyCalendar
             this.hotColdButton1.Text = null;
             this.hotColdButton1.TextDirection = Direction.Clockwise;
             this.hotColdButton1.TextOrientation = Orientation.Rotate;
-            this.hotColdButton1.DoubleClick += new System.EventHandler(this.hotColdButton1_Click_1);
-            this.hotColdButton1.Click += new System.EventHandler(this.hotColdButton1_Click_1);
+            this.hotColdButton1.DoubleClick += new System.EventHandler(this.hcbLeftArrow_Click);
+            this.hotColdButton1.Click += new System.EventHandler(this.hcbLeftArrow_Click);
             // 
             // hcbPills
             // 
@@ -616,7 +616,7 @@ namespace LadyCalendar
             this.hcbPMS.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.hcbPMS.TextDirection = Direction.Clockwise;
             this.hcbPMS.TextOrientation = Orientation.Rotate;
-            this.hcbPMS.Click += new System.EventHandler(this.hotColdButton1_Click);
+            this.hcbPMS.Click += new System.EventHandler(this.hcbPMS_Click);
             // 
             // hcbSex
             // 

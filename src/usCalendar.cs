@@ -530,7 +530,7 @@ namespace LadyCalendar
             UpdateSingleDay(dt, 1);
         }
 
-        private void hotColdButton1_Click(object sender, System.EventArgs e)
+        private void hcbPMS_Click(object sender, System.EventArgs e)
         {
             DateTime dt = mcMenstrual.SelectedDates[0];
             DaySpecificationCollection cEvents = _parentForm.MenstrualCollection[dt].DaysSpecification;
@@ -579,7 +579,7 @@ namespace LadyCalendar
         }
         
         //prev month
-        private void hotColdButton1_Click_1(object sender, System.EventArgs e)
+        private void hcbLeftArrow_Click(object sender, System.EventArgs e)
         {
             int mon = mcMenstrual.ActiveMonth.Month;
 
@@ -675,7 +675,7 @@ namespace LadyCalendar
         #region Menstruation Methods
         #region Menstr actions
 
-        private void panel1_Click(object sender, System.EventArgs e)
+        private void pnlMenstr_Click(object sender, System.EventArgs e)
         {
             DateTime dt = mcMenstrual.SelectedDates[0];
             DaySpecificationCollection cEvents = _parentForm.MenstrualCollection[dt].DaysSpecification;
@@ -800,13 +800,13 @@ namespace LadyCalendar
             {
                 // Going cold takes the removal path of the panel; the sender is passed so it is
                 // lit again if the removal is declined.
-                this.panel1_Click(sender, null);
+                this.pnlMenstr_Click(sender, null);
             }
             this.UpdateCycleDay();
         }
         #endregion
 
-        private void hotColdButton2_Click(object sender, System.EventArgs e)
+        private void hcbInterMenses_Click(object sender, System.EventArgs e)
         {
             DateTime dt = mcMenstrual.SelectedDates[0];
             DaySpecificationCollection cEvents = _parentForm.MenstrualCollection[dt].DaysSpecification;
@@ -841,7 +841,7 @@ namespace LadyCalendar
         #endregion
 
 
-        private void hotColdButton3_Click(object sender, System.EventArgs e)
+        private void hcbMinimize_Click(object sender, System.EventArgs e)
         {
             ((frmMain)(this.ParentForm)).Minimize();
         }
@@ -851,17 +851,17 @@ namespace LadyCalendar
             ((frmMain)(this.ParentForm)).Help();
         }
 
-        private void label6_MouseLeave(object sender, EventArgs e)
+        private void lblToday_MouseLeave(object sender, EventArgs e)
         {
             lblToday.ForeColor = Color.FromArgb(35, 86, 85);
         }
 
-        private void label6_MouseEnter(object sender, EventArgs e)
+        private void lblToday_MouseEnter(object sender, EventArgs e)
         {
             lblToday.ForeColor = Color.FromArgb(70, 136, 164);
         }
 
-        private void label6_Click(object sender, EventArgs e)
+        private void lblToday_Click(object sender, EventArgs e)
         {
             mcMenstrual.SelectDate(DateTime.Now);
             this.mcMenstrual_DayClick(null, null);
@@ -869,7 +869,7 @@ namespace LadyCalendar
             mcMenstrual.Select(); 
         }
 
-        private void borderedLabel2_Click(object sender, EventArgs e)
+        private void blLegend_Click(object sender, EventArgs e)
         {
             BorderedLabel lab = (BorderedLabel)sender;
             cdColorChooseDialog.Color = lab.BackColor;

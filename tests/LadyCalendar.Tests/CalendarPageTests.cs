@@ -67,7 +67,7 @@ namespace LadyCalendar.Tests
         public void MarkingMenstruationSplitsClosesAndAsksNearAMenstruation()
         {
             Select(_day);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
 
             Assert.Equal(3, _main.MenstrualCollection.Count);
             Assert.Equal(DayEnumFlags.NormalMenstrual, Day(_day.AddDays(4)).DayFlags & DayEnumFlags.MenstrualFlag);
@@ -80,12 +80,12 @@ namespace LadyCalendar.Tests
 
             Reply(DialogResult.No);
             Select(_day.AddDays(7));
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             Assert.Equal(new[] { Text("Calendar_AddMenses") }, Messages);
             Assert.Equal((DayEnumFlags)0, Day(_day.AddDays(7)).DayFlags & DayEnumFlags.MenstrualFlag);
 
             Select(_day.AddDays(28));
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             Assert.Equal(4, _main.MenstrualCollection.Count);
             Assert.Equal(_day.AddDays(27), _main.MenstrualCollection[_day].EndCycle);
             Assert.Equal(DayEnumFlags.IsOvulation | DayEnumFlags.Boy, Day(_day.AddDays(14)).DayFlags);
@@ -94,7 +94,7 @@ namespace LadyCalendar.Tests
         public void TheCycleDayGoesOnFromTheLastRecordedStartPastThePlannedMenstruation()
         {
             Select(DateTime.Now.Date.AddDays(-37));
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
 
             Assert.Equal(DateTime.MaxValue.Date, _main.MenstrualCollection[DateTime.Now.Date].EndCycle);
             Assert.Equal(Text("MainForm_CycleDay", 38), Field<Label>(_page, "lblCycleDay").Text);
@@ -104,7 +104,7 @@ namespace LadyCalendar.Tests
         public void StrengthButtonChangesOnlyThatFlag()
         {
             ClickDay(_calendar, _day);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             ClickDay(_calendar, _day.AddDays(1));
 
             Click("hcbMstrHigh");
@@ -119,15 +119,15 @@ namespace LadyCalendar.Tests
         public void RemovingMenstruationNamesTheRangeAndNoKeepsIt()
         {
             ClickDay(_calendar, _day);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             ClickDay(_calendar, _day.AddDays(3));
             string question = Text("Calendar_RemoveMenses", _day.AddDays(3).ToShortDateString(), _day.AddDays(4).ToShortDateString());
 
             Reply(DialogResult.No);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             Assert.Equal(DayEnumFlags.NormalMenstrual, Day(_day.AddDays(4)).DayFlags & DayEnumFlags.MenstrualFlag);
             Reply(DialogResult.OK);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
 
             Assert.Equal(new[] { question, question }, Messages);
             Assert.Equal((DayEnumFlags)0, Day(_day.AddDays(3)).DayFlags & DayEnumFlags.MenstrualFlag);
@@ -165,7 +165,7 @@ namespace LadyCalendar.Tests
             Assert.Equal((DayEnumFlags)0, Day(_day.AddDays(10)).DayFlags);
 
             ClickDay(_calendar, _day);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             Reply(DialogResult.OK);
             Click("hcbInterMenses");
 
@@ -222,7 +222,7 @@ namespace LadyCalendar.Tests
             Assert.Equal(1, _calendar.ActiveMonth.Month);
             Assert.Equal(2031, _calendar.ActiveMonth.Year);
 
-            Invoke(_page, "label6_Click", Field<Label>(_page, "lblToday"));
+            Invoke(_page, "lblToday_Click", Field<Label>(_page, "lblToday"));
             Assert.Equal(DateTime.Now.Month, _calendar.ActiveMonth.Month);
             Assert.Equal(DateTime.Now.Date, _calendar.SelectedDates[0]);
             Assert.Equal(frmMain.CurrentLocalization.GetMonthString(DateTime.Now.Year, DateTime.Now.Month), title.Text);
@@ -233,14 +233,14 @@ namespace LadyCalendar.Tests
         {
             ColorDialog dialog = Field<ColorDialog>(_page, "cdColorChooseDialog");
             ClickDay(_calendar, _day);
-            ClickPanel("pnlMenstr", "panel1_Click");
+            ClickPanel("pnlMenstr", "pnlMenstr_Click");
             Answer<Form>(form =>
             {
                 dialog.Color = Color.Red;
                 form.DialogResult = DialogResult.OK;
             });
 
-            Invoke(_page, "borderedLabel2_Click", Field<BorderedLabel>(_page, "blMens"));
+            Invoke(_page, "blLegend_Click", Field<BorderedLabel>(_page, "blMens"));
 
             Assert.Equal(Color.Red.ToArgb(), frmMain.Settings.MenstrualColor.ToArgb());
             Assert.Equal(Color.Red.ToArgb(), Drawn(_day).ForeColor.ToArgb());
