@@ -349,7 +349,7 @@ namespace LadyCalendar
             this.hcbPreview.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.hcbPreview.TextDirection = Direction.Clockwise;
             this.hcbPreview.TextOrientation = Orientation.Rotate;
-            this.hcbPreview.Click += new System.EventHandler(this.hotColdButton5_Click);
+            this.hcbPreview.Click += new System.EventHandler(this.hcbPreview_Click);
             // 
             // hcbRemIco
             // 
@@ -452,8 +452,8 @@ namespace LadyCalendar
             this.hotColdButton1.Text = null;
             this.hotColdButton1.TextDirection = Direction.Clockwise;
             this.hotColdButton1.TextOrientation = Orientation.Rotate;
-            this.hotColdButton1.DoubleClick += new System.EventHandler(this.hotColdButton1_Click_1);
-            this.hotColdButton1.Click += new System.EventHandler(this.hotColdButton1_Click_1);
+            this.hotColdButton1.DoubleClick += new System.EventHandler(this.hcbLeftArrow_Click);
+            this.hotColdButton1.Click += new System.EventHandler(this.hcbLeftArrow_Click);
             // 
             // usReminder
             // 

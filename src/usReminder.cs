@@ -13,7 +13,7 @@ namespace LadyCalendar
 {
     public partial class usReminder : UserControl, ILocalization
     {
-        private bool _bKeyPresEmpty;
+        private bool _bKeyPressEmpty;
 
         private bool m_beginDrag = false;
         private frmMain _parentForm;
@@ -50,7 +50,7 @@ namespace LadyCalendar
             this.ParentForm.Close();
         }
    
-        private void hotColdButton1_Click_1(object sender, EventArgs e)
+        private void hcbLeftArrow_Click(object sender, EventArgs e)
         {
             int month = mcNavig.ActiveMonth.Month;
             if (month == 1)
@@ -341,19 +341,19 @@ namespace LadyCalendar
         {
             // Records whether the time was empty before this key. KeyUp then fills in a default
             // time once.
-            _bKeyPresEmpty = string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text);
+            _bKeyPressEmpty = string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text);
         }
   
         private void tbWhat_KeyUp(object sender, KeyEventArgs e)
         {
-            if (_bKeyPresEmpty)
+            if (_bKeyPressEmpty)
             {
                 // Fills in 12:00 in the culture's short time pattern and lights the reminder icon.
                 // The binding misses this when 12:00 was the combo's last item: Mono raises no
                 // TextChanged then.
                 cbWhen.Text = new DateTime(1, 1, 1, 12, 0, 0).ToString(System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern);
 				hcbRemIco.IsHot = true;
-				_bKeyPresEmpty = false;
+				_bKeyPressEmpty = false;
             }
         }
 
@@ -422,7 +422,7 @@ namespace LadyCalendar
             }
         }
 
-        private void hotColdButton3_Click(object sender, EventArgs e)
+        private void hcbMinimize_Click(object sender, EventArgs e)
         {
             _parentForm.Minimize();
         }
@@ -469,7 +469,7 @@ namespace LadyCalendar
             }
         }
 
-        private void hotColdButton5_Click(object sender, EventArgs e)
+        private void hcbPreview_Click(object sender, EventArgs e)
         {
 	        if( !string.IsNullOrEmpty(tbWhat.Text) )
             {
@@ -492,7 +492,7 @@ namespace LadyCalendar
             e.Cancel = ShowSaveMessage();
         }
 
-        #region ILabalization
+        #region ILocalization
         public void Localize()
         {
             LocalizationStorage.LocalizeControlsCollection(frmMain.CurrentLocalization, this.Controls, this.Name);
