@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Pabo.Calendar;
 
-using LadyCalendar;
 using LadyCalendar.LocalizationLogic;
 
 namespace LadyCalendar
@@ -165,13 +164,13 @@ namespace LadyCalendar
         {
             dt = dt.Date;
 
-            string strId = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            string strTimeFormat = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortTimePattern;
             // if reminder with this date exists - show it, in other case clear controls
             if (_parentForm.ReminderCollection.IsExists(dt))
             {
                 ReminderNodeInfo info = _parentForm.ReminderCollection[dt];
                 tbWhat.Text = info.Name;
-                cbWhen.Text = cbWhen.Text = info.ShowTime.ToString(strId, System.Threading.Thread.CurrentThread.CurrentCulture);
+                cbWhen.Text = info.ShowTime.ToString(strTimeFormat, System.Threading.Thread.CurrentThread.CurrentCulture);
                 // Set here too: the binding misses a time equal to the combo's last item.
                 hcbRemIco.IsHot = true;
                 tbDescr.Text = info.Message;
@@ -341,7 +340,7 @@ namespace LadyCalendar
         {
             // Records whether the time was empty before this key. KeyUp then fills in a default
             // time once.
-            _bKeyPressEmpty = string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text) && string.IsNullOrEmpty(cbWhen.Text);
+            _bKeyPressEmpty = string.IsNullOrEmpty(cbWhen.Text);
         }
   
         private void tbWhat_KeyUp(object sender, KeyEventArgs e)
@@ -380,7 +379,7 @@ namespace LadyCalendar
 
         private void cbWhen_Leave(object sender, EventArgs e)
         {
-         if( !string.IsNullOrEmpty(tbWhat.Text) || !string.IsNullOrEmpty(tbWhat.Text) || !string.IsNullOrEmpty(cbWhen.Text))
+         if( !string.IsNullOrEmpty(tbWhat.Text) || !string.IsNullOrEmpty(cbWhen.Text))
         {
             DateTime dt;
             if (DateTime.TryParse(cbWhen.Text, out dt))
@@ -473,10 +472,7 @@ namespace LadyCalendar
         {
 	        if( !string.IsNullOrEmpty(tbWhat.Text) )
             {
-                string sCaptName = tbWhat.Text;
-                string sCaptValue = tbDescr.Text; 
-
-		        ReminderForm pForm = new ReminderForm( sCaptName, sCaptValue );
+		        ReminderForm pForm = new ReminderForm( tbWhat.Text, tbDescr.Text );
 		        pForm.ShowDialog(this);
 	        }
             else
