@@ -27,7 +27,7 @@ namespace LadyCalendar
       Localize();
 		}
 
-		private void mcMenstrual_MouseDown(object sender, MouseEventArgs e)
+		private void moveWindow_MouseDown(object sender, MouseEventArgs e)
 		{
 			m_beginDrag = true;
 			m_mouseLocation = e.Location;
@@ -37,7 +37,7 @@ namespace LadyCalendar
 		private Point m_mouseLocation;
     private Image _header = Properties.Resources.header_options;
 
-		private void mcMenstrual_MouseUp(object sender, MouseEventArgs e)
+		private void moveWindow_MouseUp(object sender, MouseEventArgs e)
 		{
 			m_beginDrag = false;
 		}
@@ -46,7 +46,7 @@ namespace LadyCalendar
 		/// Moves the parent form by how far the cursor has moved from the press point. The same
 		/// handlers serve many labels and the panel, so any of them can drag the window.
 		/// </summary>
-		private void mcMenstrual_MouseMove(object sender, MouseEventArgs e)
+		private void moveWindow_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (m_beginDrag)
 			{
@@ -381,9 +381,9 @@ namespace LadyCalendar
       this.lblCycleLength.TabIndex = 43;
       this.lblCycleLength.Text = "Length of the cycle";
       this.lblCycleLength.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblCycleLength.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblCycleLength.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblCycleLength.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblCycleLength.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblCycleLength.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblCycleLength.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblMenstrualLength
       // 
@@ -396,9 +396,9 @@ namespace LadyCalendar
       this.lblMenstrualLength.TabIndex = 44;
       this.lblMenstrualLength.Text = "Length of the menses in cycle";
       this.lblMenstrualLength.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblMenstrualLength.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblMenstrualLength.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblMenstrualLength.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblMenstrualLength.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblMenstrualLength.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblMenstrualLength.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblShowTips
       // 
@@ -411,9 +411,9 @@ namespace LadyCalendar
       this.lblShowTips.TabIndex = 60;
       this.lblShowTips.Text = "Show today tips";
       this.lblShowTips.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblShowTips.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblShowTips.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblShowTips.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblShowTips.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblShowTips.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblShowTips.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // checkBox1
       // 
@@ -446,9 +446,9 @@ namespace LadyCalendar
       this.lblBabyGender.TabIndex = 70;
       this.lblBabyGender.Text = "Show baby gender";
       this.lblBabyGender.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblBabyGender.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblBabyGender.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblBabyGender.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblBabyGender.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblBabyGender.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblBabyGender.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblLutealLength
       // 
@@ -461,9 +461,9 @@ namespace LadyCalendar
       this.lblLutealLength.TabIndex = 73;
       this.lblLutealLength.Text = "Length of the luteal phase";
       this.lblLutealLength.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblLutealLength.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblLutealLength.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblLutealLength.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblLutealLength.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblLutealLength.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblLutealLength.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblFocus
       // 
@@ -505,9 +505,9 @@ namespace LadyCalendar
       this.pnStorage.Name = "pnStorage";
       this.pnStorage.Size = new Size(571, 392);
       this.pnStorage.TabIndex = 102;
-      this.pnStorage.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.pnStorage.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.pnStorage.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.pnStorage.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.pnStorage.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.pnStorage.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblMyGoal
       // 
@@ -520,9 +520,9 @@ namespace LadyCalendar
       this.lblMyGoal.TabIndex = 115;
       this.lblMyGoal.Text = "My goal:";
       this.lblMyGoal.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblMyGoal.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblMyGoal.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblMyGoal.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblMyGoal.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblMyGoal.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblMyGoal.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // rbAvoidPragnancy
       // 
@@ -534,9 +534,9 @@ namespace LadyCalendar
       this.rbAvoidPragnancy.Size = new Size(15, 24);
       this.rbAvoidPragnancy.TabIndex = 5;
       this.rbAvoidPragnancy.UseVisualStyleBackColor = true;
-      this.rbAvoidPragnancy.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.rbAvoidPragnancy.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.rbAvoidPragnancy.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.rbAvoidPragnancy.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.rbAvoidPragnancy.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.rbAvoidPragnancy.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // rbConsiveBaby
       // 
@@ -550,9 +550,9 @@ namespace LadyCalendar
       this.rbConsiveBaby.TabIndex = 4;
       this.rbConsiveBaby.TabStop = true;
       this.rbConsiveBaby.UseVisualStyleBackColor = true;
-      this.rbConsiveBaby.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.rbConsiveBaby.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.rbConsiveBaby.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.rbConsiveBaby.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.rbConsiveBaby.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.rbConsiveBaby.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // hcbChangePass
       // 
@@ -610,9 +610,9 @@ namespace LadyCalendar
       this.lblLanguage.TabIndex = 110;
       this.lblLanguage.Text = "Language";
       this.lblLanguage.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblLanguage.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblLanguage.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblLanguage.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblLanguage.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblLanguage.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblLanguage.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // hcbExportData
       // 
@@ -679,9 +679,9 @@ namespace LadyCalendar
       this.lblAddToStartUp.TabIndex = 104;
       this.lblAddToStartUp.Text = "Add to startup folder";
       this.lblAddToStartUp.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblAddToStartUp.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblAddToStartUp.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblAddToStartUp.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblAddToStartUp.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblAddToStartUp.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblAddToStartUp.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // cbHideToTray
       // 
@@ -704,9 +704,9 @@ namespace LadyCalendar
       this.lblHidetoTray.TabIndex = 102;
       this.lblHidetoTray.Text = "Hide to tray";
       this.lblHidetoTray.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblHidetoTray.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblHidetoTray.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblHidetoTray.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblHidetoTray.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblHidetoTray.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblHidetoTray.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // borderedLabel4
       // 
@@ -787,9 +787,9 @@ namespace LadyCalendar
       this.lblHeader.Name = "lblHeader";
       this.lblHeader.Size = new Size(577, 106);
       this.lblHeader.TabIndex = 101;
-      this.lblHeader.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblHeader.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblHeader.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblHeader.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblHeader.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblHeader.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // ofdLoadFile
       // 
@@ -905,9 +905,9 @@ namespace LadyCalendar
       this.lblConceiveBaby.TabIndex = 116;
       this.lblConceiveBaby.Text = "Conceive Baby";
       this.lblConceiveBaby.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblConceiveBaby.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblConceiveBaby.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblConceiveBaby.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblConceiveBaby.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblConceiveBaby.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblConceiveBaby.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // lblAvoidPregnancy
       // 
@@ -920,9 +920,9 @@ namespace LadyCalendar
       this.lblAvoidPregnancy.TabIndex = 117;
       this.lblAvoidPregnancy.Text = "Avoid pregnancy";
       this.lblAvoidPregnancy.TextAlign = ContentAlignment.MiddleLeft;
-      this.lblAvoidPregnancy.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.lblAvoidPregnancy.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.lblAvoidPregnancy.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.lblAvoidPregnancy.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.lblAvoidPregnancy.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.lblAvoidPregnancy.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       // 
       // ucSettings
       // 
@@ -942,9 +942,9 @@ namespace LadyCalendar
       this.Name = "ucSettings";
       this.Size = new Size(761, 530);
       this.VisibleChanged += new EventHandler(this.ucSettings_VisibleChanged);
-      this.MouseDown += new MouseEventHandler(this.mcMenstrual_MouseDown);
-      this.MouseMove += new MouseEventHandler(this.mcMenstrual_MouseMove);
-      this.MouseUp += new MouseEventHandler(this.mcMenstrual_MouseUp);
+      this.MouseDown += new MouseEventHandler(this.moveWindow_MouseDown);
+      this.MouseMove += new MouseEventHandler(this.moveWindow_MouseMove);
+      this.MouseUp += new MouseEventHandler(this.moveWindow_MouseUp);
       this.pnStorage.ResumeLayout(false);
       this.pnStorage.PerformLayout();
       this.borderedLabel9.ResumeLayout(false);

@@ -75,9 +75,9 @@ namespace LadyCalendar
             this.label1.Size = new System.Drawing.Size(25, 21);
             this.label1.TabIndex = 26;
             this.label1.Text = "   ";
-            this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.label1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.label1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.label1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.label1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblYear
             // 
@@ -90,9 +90,9 @@ namespace LadyCalendar
             this.lblYear.TabIndex = 27;
             this.lblYear.Text = "august 2007";
             this.lblYear.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblYear.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblYear.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblYear.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblYear.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblYear.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblYear.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblOvulation
             // 
@@ -105,9 +105,9 @@ namespace LadyCalendar
             this.lblOvulation.TabIndex = 39;
             this.lblOvulation.Text = "- Ovulation";
             this.lblOvulation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblOvulation.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblOvulation.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblOvulation.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblOvulation.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblOvulation.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblOvulation.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblPossiblePregnancy
             // 
@@ -120,9 +120,9 @@ namespace LadyCalendar
             this.lblPossiblePregnancy.TabIndex = 40;
             this.lblPossiblePregnancy.Text = "- Possible Pregnancy";
             this.lblPossiblePregnancy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblPossiblePregnancy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblPossiblePregnancy.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblPossiblePregnancy.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblPossiblePregnancy.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblPossiblePregnancy.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblPossiblePregnancy.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblMenstruation
             // 
@@ -135,9 +135,9 @@ namespace LadyCalendar
             this.lblMenstruation.TabIndex = 41;
             this.lblMenstruation.Text = "- Menstruation";
             this.lblMenstruation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblMenstruation.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblMenstruation.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblMenstruation.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblMenstruation.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblMenstruation.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblMenstruation.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblPlannedMenses
             // 
@@ -150,9 +150,9 @@ namespace LadyCalendar
             this.lblPlannedMenses.TabIndex = 42;
             this.lblPlannedMenses.Text = "- Planned Menstruation";
             this.lblPlannedMenses.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblPlannedMenses.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblPlannedMenses.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblPlannedMenses.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblPlannedMenses.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblPlannedMenses.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblPlannedMenses.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // tbTemperature
             // 
@@ -333,9 +333,9 @@ namespace LadyCalendar
             this.lblCycleDayToday.TabIndex = 101;
             this.lblCycleDayToday.Text = "Today is:";
             this.lblCycleDayToday.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblCycleDayToday.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblCycleDayToday.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblCycleDayToday.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblCycleDayToday.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblCycleDayToday.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblCycleDayToday.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblCycleDay
             // 
@@ -348,9 +348,9 @@ namespace LadyCalendar
             this.lblCycleDay.TabIndex = 102;
             this.lblCycleDay.Text = "12 Cycle day";
             this.lblCycleDay.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblCycleDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblCycleDay.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblCycleDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblCycleDay.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblCycleDay.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblCycleDay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // pnlMenstr
             // 
@@ -665,9 +665,9 @@ namespace LadyCalendar
             this.MinimumSize = new System.Drawing.Size(761, 530);
             this.Name = "usCalendar";
             this.Size = new System.Drawing.Size(761, 530);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             this.pnCalendar.ResumeLayout(false);
             this.pnlMenstr.ResumeLayout(false);
             this.pnTemperature.ResumeLayout(false);

@@ -610,18 +610,18 @@ namespace LadyCalendar
             mcMenstrual.Select();
         }
         //move window methods
-        private void mcMenstrual_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void moveWindow_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             m_beginDrag = true;
             m_mouseLocation = e.Location;
         }
 
-        private void mcMenstrual_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void moveWindow_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             m_beginDrag = false;
         }
 
-        private void mcMenstrual_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void moveWindow_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (m_beginDrag == true)
             {

@@ -83,9 +83,9 @@ namespace LadyCalendar
             this.lblYear.TabIndex = 40;
             this.lblYear.Text = "august 2007";
             this.lblYear.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblYear.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblYear.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblYear.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblYear.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblYear.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblYear.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblName
             // 
@@ -98,9 +98,9 @@ namespace LadyCalendar
             this.lblName.TabIndex = 46;
             this.lblName.Text = "Name";
             this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblName.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblName.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblName.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblName.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblName.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblName.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblWhen
             // 
@@ -113,9 +113,9 @@ namespace LadyCalendar
             this.lblWhen.TabIndex = 47;
             this.lblWhen.Text = "When";
             this.lblWhen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblWhen.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblWhen.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblWhen.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblWhen.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblWhen.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblWhen.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblDescription
             // 
@@ -128,9 +128,9 @@ namespace LadyCalendar
             this.lblDescription.TabIndex = 48;
             this.lblDescription.Text = "Description";
             this.lblDescription.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblDescription.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblDescription.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblDescription.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblDescription.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblDescription.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblDescription.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // label4
             // 
@@ -143,9 +143,9 @@ namespace LadyCalendar
             this.label4.Size = new System.Drawing.Size(15, 21);
             this.label4.TabIndex = 60;
             this.label4.Text = " ";
-            this.label4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.label4.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.label4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.label4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.label4.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.label4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // mcNavig
             // 
@@ -231,9 +231,9 @@ namespace LadyCalendar
             this.pnHolder.Name = "pnHolder";
             this.pnHolder.Size = new System.Drawing.Size(571, 397);
             this.pnHolder.TabIndex = 64;
-            this.pnHolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.pnHolder.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.pnHolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.pnHolder.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.pnHolder.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.pnHolder.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // label5
             // 
@@ -246,9 +246,9 @@ namespace LadyCalendar
             this.label5.TabIndex = 61;
             this.label5.Text = "---";
             this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.label5.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.label5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.label5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.label5.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.label5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // lblSelDate
             // 
@@ -261,9 +261,9 @@ namespace LadyCalendar
             this.lblSelDate.TabIndex = 60;
             this.lblSelDate.Text = "12.22.2007";
             this.lblSelDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblSelDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.lblSelDate.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.lblSelDate.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.lblSelDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.lblSelDate.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.lblSelDate.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // borderedLabel2
             // 
@@ -366,9 +366,9 @@ namespace LadyCalendar
             this.hcbRemIco.Text = null;
             this.hcbRemIco.TextDirection = Direction.Clockwise;
             this.hcbRemIco.TextOrientation = Orientation.Rotate;
-            this.hcbRemIco.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.hcbRemIco.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.hcbRemIco.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.hcbRemIco.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.hcbRemIco.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.hcbRemIco.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             // 
             // hcbSave
             // 
@@ -476,9 +476,9 @@ namespace LadyCalendar
             this.MinimumSize = new System.Drawing.Size(761, 530);
             this.Name = "usReminder";
             this.Size = new System.Drawing.Size(761, 530);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.mcMenstrual_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.moveWindow_MouseUp);
             this.pnHolder.ResumeLayout(false);
             this.pnHolder.PerformLayout();
             this.borderedLabel2.ResumeLayout(false);

@@ -398,18 +398,18 @@ namespace LadyCalendar
         }
     }
 
-        private void mcMenstrual_MouseDown(object sender, MouseEventArgs e)
+        private void moveWindow_MouseDown(object sender, MouseEventArgs e)
         {
             m_beginDrag = true;
             m_mouseLocation = e.Location;
         }
 
-        private void mcMenstrual_MouseUp(object sender, MouseEventArgs e)
+        private void moveWindow_MouseUp(object sender, MouseEventArgs e)
         {
             m_beginDrag = false;
         }
 
-        private void mcMenstrual_MouseMove(object sender, MouseEventArgs e)
+        private void moveWindow_MouseMove(object sender, MouseEventArgs e)
         {
             if (m_beginDrag)
             {

@@ -77,10 +77,10 @@ namespace LadyCalendar.Tests
             usCalendar page = Field<usCalendar>(main, "_calendar");
             Point start = main.Location;
 
-            Invoke(page, "mcMenstrual_MouseDown", page, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-            Invoke(page, "mcMenstrual_MouseMove", page, new MouseEventArgs(MouseButtons.Left, 0, 15, 12, 0));
-            Invoke(page, "mcMenstrual_MouseUp", page, new MouseEventArgs(MouseButtons.Left, 1, 15, 12, 0));
-            Invoke(page, "mcMenstrual_MouseMove", page, new MouseEventArgs(MouseButtons.None, 0, 50, 50, 0));
+            Invoke(page, "moveWindow_MouseDown", page, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Invoke(page, "moveWindow_MouseMove", page, new MouseEventArgs(MouseButtons.Left, 0, 15, 12, 0));
+            Invoke(page, "moveWindow_MouseUp", page, new MouseEventArgs(MouseButtons.Left, 1, 15, 12, 0));
+            Invoke(page, "moveWindow_MouseMove", page, new MouseEventArgs(MouseButtons.None, 0, 50, 50, 0));
 
             Assert.Equal(new Point(start.X + 5, start.Y + 2), main.Location);
         }
