@@ -55,7 +55,7 @@ namespace LadyCalendar
         }
 
         #endregion
-        #region Private Filed
+        #region Private Fields
 
         private DateTime _date =
             MenstrualCycleCollection.ClearMenstrualDate(DateTime.Now);
@@ -87,48 +87,48 @@ namespace LadyCalendar
             
             // ShowBabyGender only hides the ovulation and gender icons; the day colours for those
             // states are still set.
-            bool isImageSetted = frmMain.Settings.ShowBabyGender;
+            bool showGenderImages = frmMain.Settings.ShowBabyGender;
             bool isInitImage = false;
 
             #region Set images
 
             if ((dayFlags & DayEnumFlags.HasSex) == DayEnumFlags.HasSex)
             {
-                DrowImage(gr, new Point(30, 22), _ilIcon.Images[9], ref isInitImage);
+                DrawImage(gr, new Point(30, 22), _ilIcon.Images[9], ref isInitImage);
             }
             if ((dayFlags & DayEnumFlags.PMS) == DayEnumFlags.PMS)
             {
-                DrowImage(gr, new Point(4, 40), _ilIcon.Images[6], ref isInitImage);
+                DrawImage(gr, new Point(4, 40), _ilIcon.Images[6], ref isInitImage);
             }
             if ((dayFlags & DayEnumFlags.Pils) == DayEnumFlags.Pils)
             {
-                DrowImage(gr, new Point(30, 40), _ilIcon.Images[5], ref isInitImage);
+                DrawImage(gr, new Point(30, 40), _ilIcon.Images[5], ref isInitImage);
             }
             if ((dayFlags & DayEnumFlags.DrsAPR) == DayEnumFlags.DrsAPR)
             {
-                DrowImage(gr, new Point(4, 22), _ilIcon.Images[2], ref isInitImage);
+                DrawImage(gr, new Point(4, 22), _ilIcon.Images[2], ref isInitImage);
             }
             
             if (dayInfo != null && dayInfo.IsTemperatureExists)
             {
-                DrowImage(gr, new Point(54, 40), _ilIcon.Images[0], ref isInitImage);
+                DrawImage(gr, new Point(54, 40), _ilIcon.Images[0], ref isInitImage);
             }
             // Only one colour per day: recorded bleeding strength wins over planned menses, then
             // ovulation, Boy, Girl. The ovulation day also falls in the Boy range and is coloured
             // as ovulation only because it is tested first.
             if ((dayFlags & DayEnumFlags.NormalMenstrual) != 0)
             {
-                DrowImage(gr, new Point(30, 3), _ilIcon.Images[10], ref isInitImage);
+                DrawImage(gr, new Point(30, 3), _ilIcon.Images[10], ref isInitImage);
                 dItem.ForeColor = frmMain.Settings.MenstrualColor;
             }
             else if ((dayFlags & DayEnumFlags.HighMenstrual) != 0)
             {
-                DrowImage(gr, new Point(30, 3), _ilIcon.Images[11], ref isInitImage);
+                DrawImage(gr, new Point(30, 3), _ilIcon.Images[11], ref isInitImage);
                 dItem.ForeColor = frmMain.Settings.MenstrualColor;
             }
             else if ((dayFlags & DayEnumFlags.LowMenstrual) != 0)
             {
-                DrowImage(gr, new Point(30, 3), _ilIcon.Images[12], ref isInitImage);
+                DrawImage(gr, new Point(30, 3), _ilIcon.Images[12], ref isInitImage);
                 dItem.ForeColor = frmMain.Settings.MenstrualColor;
             }
             else if ((dayFlags & DayEnumFlags.PlanedMenstrual) == DayEnumFlags.PlanedMenstrual)
@@ -139,34 +139,34 @@ namespace LadyCalendar
             {
                 dItem.ForeColor = frmMain.Settings.OvulationColor;
                 // The ovulation day uses the same icon and spot as a Boy day.
-                if (isImageSetted)
+                if (showGenderImages)
                 {
-                    DrowImage(gr, new Point(54, 22), _ilIcon.Images[1], ref isInitImage);
+                    DrawImage(gr, new Point(54, 22), _ilIcon.Images[1], ref isInitImage);
                 }
             }
             else if ((dayFlags & DayEnumFlags.Boy) == DayEnumFlags.Boy)
             {
                 dItem.ForeColor = frmMain.Settings.PregnancyColor;
-                if (isImageSetted)
+                if (showGenderImages)
                 {
-                    DrowImage(gr, new Point(54, 22), _ilIcon.Images[1], ref isInitImage);
+                    DrawImage(gr, new Point(54, 22), _ilIcon.Images[1], ref isInitImage);
                 }
             }
             else if ((dayFlags & DayEnumFlags.Girl) == DayEnumFlags.Girl)
             {
                 dItem.ForeColor = frmMain.Settings.PregnancyColor;
-                if (isImageSetted)
+                if (showGenderImages)
                 {
-                    DrowImage(gr, new Point(54, 22), _ilIcon.Images[3], ref isInitImage);
+                    DrawImage(gr, new Point(54, 22), _ilIcon.Images[3], ref isInitImage);
                 }
             }
             if ((dayFlags & DayEnumFlags.InterMenstrual) == DayEnumFlags.InterMenstrual)
             {
-                DrowImage(gr, new Point(30, 3), _ilIcon.Images[4], ref isInitImage);
+                DrawImage(gr, new Point(30, 3), _ilIcon.Images[4], ref isInitImage);
             }
             if (_parentForm.ReminderCollection.IsExists(date))
             {
-                DrowImage(gr, new Point(54, 3), _ilIcon.Images[8], ref isInitImage);
+                DrawImage(gr, new Point(54, 3), _ilIcon.Images[8], ref isInitImage);
             }
             gr.Dispose();
             if (!isInitImage)
@@ -192,7 +192,7 @@ namespace LadyCalendar
         /// <summary>
         /// Sets the flag so the caller knows the canvas holds at least one icon.
         /// </summary>
-        private void DrowImage(Graphics g, Point p, Image im, ref bool bInitImage)
+        private void DrawImage(Graphics g, Point p, Image im, ref bool bInitImage)
         {
             bInitImage = true;
             g.DrawImage(im, p);
@@ -270,18 +270,18 @@ namespace LadyCalendar
             // data keeps just what the user entered.
             DaySpecificationInfo dsInfo = new DaySpecificationInfo(daySpec);
             // Если самый последний цикл не закончен
-            bool IsLastCycleNotEnded = info.EndCycle == MenstrualCycleCollection.ClearMenstrualDate(DateTime.MaxValue);
+            bool isLastCycleNotEnded = info.EndCycle == MenstrualCycleCollection.ClearMenstrualDate(DateTime.MaxValue);
             int maxDuration = frmMain.Settings.CycleDuration;
             // The prediction window is one CycleDuration long. For an open last cycle it starts at
             // StartCycle. For an ended cycle it is the CycleDuration days that end on EndCycle, so
             // 28 days ending Apr 30 gives Apr 3..Apr 30.
-            DateTime startPredictDate = IsLastCycleNotEnded ? info.StartCycle : info.EndCycle - new TimeSpan(maxDuration - 1, 0, 0, 0), endPredictDate;
-            endPredictDate = (IsLastCycleNotEnded ? info.StartCycle.AddDays(maxDuration - 1) : info.EndCycle);
+            DateTime startPredictDate = isLastCycleNotEnded ? info.StartCycle : info.EndCycle - new TimeSpan(maxDuration - 1, 0, 0, 0), endPredictDate;
+            endPredictDate = (isLastCycleNotEnded ? info.StartCycle.AddDays(maxDuration - 1) : info.EndCycle);
             //dt должно вмещаться в промежуток.
             while (dt > endPredictDate || dt < startPredictDate)
             {
-                startPredictDate =  IsLastCycleNotEnded ? startPredictDate.AddDays(maxDuration) : startPredictDate.AddDays(-maxDuration);
-                endPredictDate = IsLastCycleNotEnded ? endPredictDate.AddDays(maxDuration) : endPredictDate.AddDays(-maxDuration);
+                startPredictDate =  isLastCycleNotEnded ? startPredictDate.AddDays(maxDuration) : startPredictDate.AddDays(-maxDuration);
+                endPredictDate = isLastCycleNotEnded ? endPredictDate.AddDays(maxDuration) : endPredictDate.AddDays(-maxDuration);
             }
             
             //Если в пределах значения продолжительности менструации, то это потенциальные менструации
@@ -294,7 +294,7 @@ namespace LadyCalendar
             // 28 days and LutealLength 14, that is Apr 12. The Boy days are then Apr 12..Apr 15
             // and the Girl days Apr 8..Apr 11.
             DateTime ovulationDate = startPredictDate.AddDays(maxDuration - frmMain.Settings.LutealLength);
-            if ((dt == ovulationDate))
+            if (dt == ovulationDate)
             {
                 dsInfo.DayFlags |= DayEnumFlags.IsOvulation;
             }
@@ -331,9 +331,9 @@ namespace LadyCalendar
                 pnlMenstr.BackgroundImage = hcbMenstrLow.IsHot || hcbMstrHigh.IsHot 
                     || hcbMstrNormal.IsHot ? _hotMstr : _coldMstr;
 
-                hcbPMS.IsHot = (dayFlags & DayEnumFlags.PMS) == (DayEnumFlags.PMS);
-                hcbDrsApt.IsHot = (dayFlags & DayEnumFlags.DrsAPR) == (DayEnumFlags.DrsAPR);
-                hcbPills.IsHot = (dayFlags & DayEnumFlags.Pils) == (DayEnumFlags.Pils);
+                hcbPMS.IsHot = (dayFlags & DayEnumFlags.PMS) == DayEnumFlags.PMS;
+                hcbDrsApt.IsHot = (dayFlags & DayEnumFlags.DrsAPR) == DayEnumFlags.DrsAPR;
+                hcbPills.IsHot = (dayFlags & DayEnumFlags.Pils) == DayEnumFlags.Pils;
                 tbTemperature.Text = mInfo.IsTemperatureExists ? mInfo.Temperature.ToString("00.0") : string.Empty;
             }
             else
@@ -623,7 +623,7 @@ namespace LadyCalendar
 
         private void moveWindow_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (m_beginDrag == true)
+            if (m_beginDrag)
             {
                 // e.Location is relative to the control, which moves with the form, so the form
                 // moves by the mouse shift: pressed at (10,10), now at (15,12) moves the form 5
@@ -813,7 +813,7 @@ namespace LadyCalendar
             bool isMens = (cEvents[dt].DayFlags & DayEnumFlags.MenstrualFlag) !=0;
             // hcbInterMenses does not toggle itself on click, so this handler sets IsHot. The mark
             // is refused on a bleeding day and a message is shown instead.
-            if ((!hcbInterMenses.IsHot))
+            if (!hcbInterMenses.IsHot)
             {
                 if (!isMens)
                 {
@@ -843,12 +843,12 @@ namespace LadyCalendar
 
         private void hcbMinimize_Click(object sender, System.EventArgs e)
         {
-            ((frmMain)(this.ParentForm)).Minimize();
+            _parentForm.Minimize();
         }
 
         private void hcbHelp_Click(object sender, System.EventArgs e)
         {
-            ((frmMain)(this.ParentForm)).Help();
+            _parentForm.Help();
         }
 
         private void lblToday_MouseLeave(object sender, EventArgs e)
