@@ -76,7 +76,7 @@ namespace LadyCalendar
             }
         }
 
-        public List<DaySpecificationInfo> GetDeySpecValues()
+        public List<DaySpecificationInfo> GetDaySpecValues()
         {
             return new List<DaySpecificationInfo>(m_days.Values);
         }

@@ -49,7 +49,7 @@ namespace LadyCalendar
                 // return an entry even for days never stored.
                 DaySpecificationInfo dayInfo = info.DaysSpecification[_d];
                 //дни выборов пола сбрасываем, так как рассчитывая энд дату мы не рассчитывае пол
-                if ((dayInfo.DayFlags & (DayEnumFlags.BoyGirlOvul)) != 0)
+                if ((dayInfo.DayFlags & DayEnumFlags.BoyGirlOvul) != 0)
                     dayInfo.DayFlags &= (DayEnumFlags.DrsAPR | DayEnumFlags.HasSex | DayEnumFlags.InterMenstrual | DayEnumFlags.LowMenstrual
                                 | DayEnumFlags.NormalMenstrual | DayEnumFlags.PlanedMenstrual | DayEnumFlags.Pils | DayEnumFlags.PMS | DayEnumFlags.HighMenstrual);
 
@@ -87,11 +87,11 @@ namespace LadyCalendar
             get { return _baseCollection.Count; }
         }
 
-        public void Add(DateTime data, MenstrualCycleInfo info)
+        public void Add(DateTime date, MenstrualCycleInfo info)
         {
             if (info == null)
                 throw new ArgumentNullException("info");
-            DateTime _key = ClearMenstrualDate(data);
+            DateTime _key = ClearMenstrualDate(date);
             this._baseCollection.Add(_key, info);
         }
 
@@ -204,7 +204,7 @@ namespace LadyCalendar
             {
                 curMenstr = this[ClearMenstrualDate(DateTime.MinValue)];
                 MenstrualCycleInfo _oldAfter = this[curMenstr.EndCycle.AddDays(1)];
-                List<DaySpecificationInfo> list = _oldAfter.DaysSpecification.GetDeySpecValues();
+                List<DaySpecificationInfo> list = _oldAfter.DaysSpecification.GetDaySpecValues();
                 _baseCollection.Remove(_oldAfter.StartCycle);
                 curMenstr.EndCycle = ClearMenstrualDate(DateTime.MaxValue);
                 for (int index = 0, count = list.Count; index < count; ++index)
@@ -255,18 +255,18 @@ namespace LadyCalendar
                 MenstrualCycleInfo _previous = this[_last.StartCycle.AddDays(-1)];
                 // Example: previous start 1 March with CycleDuration 28 gives a new last start of
                 // 29 March.
-                DateTime _previousDuration = _previous.StartCycle.AddDays(frmMain.Settings.CycleDuration);
-                DateTime min, max;
+                DateTime _newLastStart = _previous.StartCycle.AddDays(frmMain.Settings.CycleDuration);
+                DateTime from, to;
 
                 // The loop runs from the earlier boundary to the later one, so it covers exactly
                 // the days whose owner changes, whether the last cycle moves earlier or later.
-                min = (_previousDuration < _last.StartCycle) ? _last.StartCycle : _previousDuration;
-                max = (_previousDuration > _previous.EndCycle) ? _previous.EndCycle.AddDays(1) : _previousDuration;
+                to = (_newLastStart < _last.StartCycle) ? _last.StartCycle : _newLastStart;
+                from = (_newLastStart > _previous.EndCycle) ? _previous.EndCycle.AddDays(1) : _newLastStart;
 
-                for (DateTime _curDate = max; _curDate < min; _curDate = _curDate.AddDays(1))
+                for (DateTime _curDate = from; _curDate < to; _curDate = _curDate.AddDays(1))
                 {
                     MenstrualCycleInfo newCycle, oldCycle;
-                    if (_curDate < _previousDuration)
+                    if (_curDate < _newLastStart)
                     {
                         oldCycle = _last;
                         newCycle = _previous;
@@ -287,12 +287,12 @@ namespace LadyCalendar
                         }
                     }
                 }
-                _previous.EndCycle = _previousDuration.AddDays(-1);
+                _previous.EndCycle = _newLastStart.AddDays(-1);
                 // The start date is the dictionary key, so the entry is removed and added again
                 // rather than only changing StartCycle.
                 _baseCollection.Remove(_last.StartCycle);
-                _last.StartCycle = _previousDuration;
-                this._baseCollection.Add(_previousDuration, _last);
+                _last.StartCycle = _newLastStart;
+                this._baseCollection.Add(_newLastStart, _last);
 
                 _previous = RecalculateOvulation(_previous);
             }
@@ -304,7 +304,7 @@ namespace LadyCalendar
         /// menstrual days with a click on the 4th day gives iDaysCount 4 &gt; 2, so the range runs
         /// from the 4th to the 5th day.
         /// </summary>
-        public KeyValuePair<DateTime, DateTime> GetRemoveMensesLength(DateTime dateClick)
+        public KeyValuePair<DateTime, DateTime> GetRemoveMensesRange(DateTime dateClick)
         {
             KeyValuePair<DateTime, DateTime> kvReturn = new KeyValuePair<DateTime,DateTime>();
             dateClick = ClearMenstrualDate(dateClick);
@@ -406,7 +406,7 @@ namespace LadyCalendar
 
         #endregion
 
-        #region Add menstual
+        #region Add menstrual
 
         /// <summary>
         /// The open cycle keeps the days before the click; the days after it are split between a
@@ -416,7 +416,7 @@ namespace LadyCalendar
         private MenstrualCycleInfo AddFirstCycleInCollection(DateTime date, MenstrualCycleInfo curMenstr, DayEnumFlags menstFlag)
         {
             date = ClearMenstrualDate(date);
-            List<DaySpecificationInfo> langListUserChecked = curMenstr.DaysSpecification.GetDeySpecValues();
+            List<DaySpecificationInfo> dayListUserChecked = curMenstr.DaysSpecification.GetDaySpecValues();
             
             MenstrualCycleInfo firstCycle = new MenstrualCycleInfo();
             firstCycle.StartCycle = date;
@@ -425,9 +425,9 @@ namespace LadyCalendar
             secondCycle.StartCycle = ClearMenstrualDate(date.AddDays(frmMain.Settings.CycleDuration));
             secondCycle.EndCycle = ClearMenstrualDate(DateTime.MaxValue);
             
-            for (int i = 0, count = langListUserChecked.Count; i < count; ++i)
+            for (int i = 0, count = dayListUserChecked.Count; i < count; ++i)
             {
-                DaySpecificationInfo dayInfo = langListUserChecked[i];
+                DaySpecificationInfo dayInfo = dayListUserChecked[i];
                 if (dayInfo.Date >= date)
                 {
                     if (dayInfo.IsUserSettedFlagsExists || dayInfo.IsTemperatureExists)
@@ -480,15 +480,15 @@ namespace LadyCalendar
             // находим дни со specification и добавляем их в новый цикл
             else
             {
-                List<DaySpecificationInfo> langListUserChecked = curMenstr.DaysSpecification.GetDeySpecValues();
+                List<DaySpecificationInfo> dayListUserChecked = curMenstr.DaysSpecification.GetDaySpecValues();
 
                 ret = new MenstrualCycleInfo();
                 ret.StartCycle = date;
                 ret.EndCycle = curMenstr.EndCycle;
 
-                for (int i = 0, count = langListUserChecked.Count; i < count; ++i)
+                for (int i = 0, count = dayListUserChecked.Count; i < count; ++i)
                 {
-                    DaySpecificationInfo dayInfo = langListUserChecked[i];
+                    DaySpecificationInfo dayInfo = dayListUserChecked[i];
                     if (dayInfo.Date >= date)
                     {
                         if (dayInfo.IsUserSettedFlagsExists || dayInfo.IsTemperatureExists)
@@ -513,7 +513,7 @@ namespace LadyCalendar
             // click; the rest stays open after it, and the days between the old start and the
             // click go to the previous cycle.
             MenstrualCycleInfo prevCycle = FindCycleInfo(ClearMenstrualDate(curMenstr.StartCycle.AddDays(-1)));
-            List<DaySpecificationInfo> langList = new List<DaySpecificationInfo>();
+            List<DaySpecificationInfo> dayList = new List<DaySpecificationInfo>();
             MenstrualCycleInfo rightPartCycle = new MenstrualCycleInfo();
             rightPartCycle.StartCycle = date;
             rightPartCycle.EndCycle = ClearMenstrualDate(date.AddDays(frmMain.Settings.CycleDuration - 1));
@@ -527,17 +527,17 @@ namespace LadyCalendar
                     if (spec[_d].IsUserSettedFlagsExists || spec[_d].IsTemperatureExists)
                     {
                         spec.RemoveDayFlag(_d, DayEnumFlags.NotUserSettedFlags);
-                        langList.Add(spec[_d]);
+                        dayList.Add(spec[_d]);
                     }
                 }
                 // Every day from the old start up to the new end is removed; only days with
-                // temperature or user flags come back through langList.
+                // temperature or user flags come back through dayList.
                 spec.RemoveDaySpec(_d);
             }
 
-            for (int i = 0, count = langList.Count; i < count; ++i)
+            for (int i = 0, count = dayList.Count; i < count; ++i)
             {
-                DaySpecificationInfo dayInfo = langList[i];
+                DaySpecificationInfo dayInfo = dayList[i];
                 if (dayInfo.Date < rightPartCycle.StartCycle)
                     prevCycle.DaysSpecification.AddDaySpec(dayInfo);
                 else

@@ -708,7 +708,7 @@ namespace LadyCalendar
                 {
                     (sender as HotColdButton).IsHot = true;
                 }
-                KeyValuePair<DateTime, DateTime> range = _parentForm.MenstrualCollection.GetRemoveMensesLength(dt);
+                KeyValuePair<DateTime, DateTime> range = _parentForm.MenstrualCollection.GetRemoveMensesRange(dt);
                 string str = string.Empty;
                 // Equal ends mean a single day is removed, which uses a different message from a
                 // date range.

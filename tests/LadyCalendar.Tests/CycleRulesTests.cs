@@ -121,12 +121,12 @@ namespace LadyCalendar.Tests
             _cycles.TryAddSingleCycle(March1, DayEnumFlags.NormalMenstrual);
 
             // A click in the first half removes the menses up to it; the cycle starts after it.
-            KeyValuePairAssert(_cycles.GetRemoveMensesLength(March1.AddDays(1)), March1, March1.AddDays(1));
+            KeyValuePairAssert(_cycles.GetRemoveMensesRange(March1.AddDays(1)), March1, March1.AddDays(1));
             _cycles.TryRemoveMenstrual(March1.AddDays(1));
             Assert.False(IsMenses(March1) || IsMenses(March1.AddDays(1)));
             AssertCycle(March1.AddDays(2), March1.AddDays(29), March1.AddDays(2));
             // A click in the second half removes it and the days after it.
-            KeyValuePairAssert(_cycles.GetRemoveMensesLength(March1.AddDays(3)), March1.AddDays(3), March1.AddDays(4));
+            KeyValuePairAssert(_cycles.GetRemoveMensesRange(March1.AddDays(3)), March1.AddDays(3), March1.AddDays(4));
             _cycles.TryRemoveMenstrual(March1.AddDays(3));
             Assert.True(IsMenses(March1.AddDays(2)) && !IsMenses(March1.AddDays(3)) && !IsMenses(March1.AddDays(4)));
         }
@@ -139,7 +139,7 @@ namespace LadyCalendar.Tests
             _cycles[March1].DaysSpecification.AddDayFlag(March1.AddDays(2), DayEnumFlags.PMS);
             _cycles[March1].DaysSpecification[March1.AddDays(3)].Temperature = 36.6;
 
-            KeyValuePairAssert(_cycles.GetRemoveMensesLength(March1), March1, March1);
+            KeyValuePairAssert(_cycles.GetRemoveMensesRange(March1), March1, March1);
             _cycles.TryRemoveMenstrual(March1);
 
             Assert.Equal(1, _cycles.Count);
