@@ -98,11 +98,11 @@ namespace LadyCalendar
 
             int leftIntervalBound = x;
             int rightIntervalBound = x;
-            // The division is integer division, so the rounding does nothing. For example, a width
+            // The step is a third of the width, in whole pixels. For example, a width
             // of 100 gives a step of 33, so lines are drawn at x, x+33, x+66 and x+99. No line
             // falls exactly on x + 100. A width under 3 gives a step of 0, so the step is kept at
             // 1 or more, or the loop would never end.
-            int rightIntereBoundDif = Math.Max(1, (int)Math.Round((double)(width / 3)));
+            int intervalStep = Math.Max(1, width / 3);
             int topUnderlineBound = y;
             int bottomUnderlineBound = y + height;
             int delta = 0;
@@ -112,7 +112,7 @@ namespace LadyCalendar
             graphics.DrawLine(pen, leftIntervalBound, bottomUnderlineBound, rightIntervalBound + width, bottomUnderlineBound);
 
             // DrawVertical Line
-            for (int i = leftIntervalBound; i <= rightIntervalBound + width; i += rightIntereBoundDif)
+            for (int i = leftIntervalBound; i <= rightIntervalBound + width; i += intervalStep)
             {
                 // A vertical line is moved one pixel left only when it lands exactly on the right
                 // edge (for example, width 90 with steps of 30). This keeps it inside the region.
