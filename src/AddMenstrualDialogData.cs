@@ -13,7 +13,7 @@ namespace LadyCalendar
         /// <summary>
         /// Initializes a new instance of the <see cref="AddMenstrualDialogData"/> class.
         /// </summary>
-        public AddMenstrualDialogData(DateTime clickDate, DateTime startCycle, DateTime endCycle, DateTime menthEndDate)
+        public AddMenstrualDialogData(DateTime clickDate, DateTime startCycle, DateTime endCycle, DateTime menstruationEndDate)
         {
             // The four dates are stored exactly as given, with no ClearMenstrualDate
             // normalisation, unlike MenstrualCycleInfo.
@@ -22,7 +22,7 @@ namespace LadyCalendar
             this.m_clickDate = clickDate;
             // The menstruation end date is separate from the cycle end date, and nothing here
             // checks how the two dates are ordered.
-            m_menstruationEnd = menthEndDate;
+            m_menstruationEnd = menstruationEndDate;
         }
         #endregion
 

@@ -15,7 +15,7 @@ namespace LadyCalendar
     {
         #region Consts
 
-        public const string DEF_REMAINDE_NODE_NAME = "ReminderInfo";
+        public const string DEF_REMINDER_NODE_NAME = "ReminderInfo";
         #endregion
 
 
@@ -104,7 +104,7 @@ namespace LadyCalendar
             get { return _coll[dtIndex.Date]; }
         }
 
-        #region concret collection impl
+        #region concrete collection impl
 
 
         internal void Add(DateTime dt, ReminderNodeInfo info)
@@ -151,7 +151,7 @@ namespace LadyCalendar
             XmlDocument doc= node.OwnerDocument;
             foreach (ReminderNodeInfo info in _coll.Values)
             {
-                XmlElement element = doc.CreateElement(ReminderNodeInfo.DEF_REMAINDE_NODE_NAME);
+                XmlElement element = doc.CreateElement(ReminderNodeInfo.DEF_REMINDER_NODE_NAME);
                 info.SerializeToXml(element, bIsExport);
                 node.AppendChild(element);
             }

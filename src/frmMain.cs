@@ -499,7 +499,7 @@ namespace LadyCalendar
                 MenstrualCycleCollection menstrualCollection = new MenstrualCycleCollection();
                 menstrualCollection.ParseMenstrual(root);
                 ReminderInfoCollection reminderCollection = new ReminderInfoCollection();
-                reminderCollection.ParseReminder(root.GetElementsByTagName(ReminderNodeInfo.DEF_REMAINDE_NODE_NAME));
+                reminderCollection.ParseReminder(root.GetElementsByTagName(ReminderNodeInfo.DEF_REMINDER_NODE_NAME));
                 _menstrualCollection = menstrualCollection;
                 _reminderCollection = reminderCollection;
             }

@@ -140,14 +140,14 @@ namespace LadyCalendar
 				{
 					try
 					{
-						XmlDocument soredDataDocument = new XmlDocument();
+						XmlDocument storedDataDocument = new XmlDocument();
 						// With no resolver, Load does not fetch external DTDs or entities named in
 						// the chosen file.
-						soredDataDocument.XmlResolver = null;
-						soredDataDocument.Load(ofdLoadFile.FileName);
+						storedDataDocument.XmlResolver = null;
+						storedDataDocument.Load(ofdLoadFile.FileName);
 						// Must be the same key export passes to SerializeDefaultDocument, or an
 						// exported file cannot be read back.
-						_parentForm.ParseCurrentDocument(soredDataDocument, "ENCODING_KEY_PLACEHOLDER");
+						_parentForm.ParseCurrentDocument(storedDataDocument, "ENCODING_KEY_PLACEHOLDER");
 						// The imported language is shown at once, as SaveOptions does when it changes.
 						frmMain.CurrentLocalization = frmMain.LocalizationCollection[frmMain.Settings.Language];
 						_parentForm.LocalizeForm();
