@@ -79,7 +79,7 @@ namespace LadyCalendar
 			ab.Dispose();
 		}
 
-		private void btnSetDefault_Click(object sender, EventArgs e)
+		private void hcbClearAllData_Click(object sender, EventArgs e)
 		{
       string clearAllMessage = LocalizationStorage.GetSingleString(frmMain.CurrentLocalization, "Settings_Clear_All_Data");
 			MessageBoxEx clearAll = new MessageBoxEx(DialogButtons.YesNo, clearAllMessage);
@@ -296,8 +296,7 @@ namespace LadyCalendar
         key = "ChangePassword";
       else
         key = "SetPassword";
-      key = LocalizationStorage.GetSingleString(frmMain.CurrentLocalization, key);
-      hcbChangePass.Text = key;
+      hcbChangePass.Text = LocalizationStorage.GetSingleString(frmMain.CurrentLocalization, key);
     }
 
     public void Localize()
@@ -870,7 +869,7 @@ namespace LadyCalendar
       this.hcbClearAllData.TextAlign = ContentAlignment.MiddleCenter;
       this.hcbClearAllData.TextDirection = Direction.Clockwise;
       this.hcbClearAllData.TextOrientation = Orientation.Rotate;
-      this.hcbClearAllData.Click += new EventHandler(this.btnSetDefault_Click);
+      this.hcbClearAllData.Click += new EventHandler(this.hcbClearAllData_Click);
       // 
       // hcbAbout
       // 
