@@ -147,7 +147,7 @@ namespace LadyCalendar
 						storedDataDocument.Load(ofdLoadFile.FileName);
 						// Must be the same key export passes to SerializeDefaultDocument, or an
 						// exported file cannot be read back.
-						_parentForm.ParseCurrentDocument(storedDataDocument, "ENCODING_KEY_PLACEHOLDER");
+						_parentForm.ParseCurrentDocument(storedDataDocument, frmMain.DEF_ENCODING_KEY);
 						// The imported language is shown at once, as SaveOptions does when it changes.
 						frmMain.CurrentLocalization = frmMain.LocalizationCollection[frmMain.Settings.Language];
 						_parentForm.LocalizeForm();
@@ -167,7 +167,7 @@ namespace LadyCalendar
 		{ 
 			if (sfdSaveData.ShowDialog() == DialogResult.OK)
 			{
-				XmlDocument exportDocument = _parentForm.SerializeDefaultDocument("ENCODING_KEY_PLACEHOLDER", true);
+				XmlDocument exportDocument = _parentForm.SerializeDefaultDocument(frmMain.DEF_ENCODING_KEY, true);
 				// false overwrites an existing file instead of appending to it.
 				using (TextWriter tw = new StreamWriter(sfdSaveData.FileName, false, Encoding.BigEndianUnicode))
 				{
