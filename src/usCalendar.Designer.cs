@@ -442,7 +442,7 @@ namespace LadyCalendar
             this.pnTemperature.Name = "pnTemperature";
             this.pnTemperature.Size = new System.Drawing.Size(151, 78);
             this.pnTemperature.TabIndex = 57;
-            this.pnTemperature.Click += new System.EventHandler(this.hcbTemperature_Click);
+            this.pnTemperature.Click += new System.EventHandler(this.pnTemperature_Click);
             // 
             // hcbInsertTemp
             // 
@@ -475,7 +475,7 @@ namespace LadyCalendar
             this.lblTemperature.TabIndex = 33;
             this.lblTemperature.Text = "Temperature";
             this.lblTemperature.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblTemperature.Click += new System.EventHandler(this.hcbTemperature_Click);
+            this.lblTemperature.Click += new System.EventHandler(this.pnTemperature_Click);
             // 
             // buttonsUserControl1
             // 

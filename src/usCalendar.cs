@@ -642,7 +642,7 @@ namespace LadyCalendar
 
         #region Temperature Methods
         
-        private void hcbTemperature_Click(object sender, System.EventArgs e)
+        private void pnTemperature_Click(object sender, System.EventArgs e)
         {
             DateTime dt = mcMenstrual.SelectedDates[0];
             DaySpecificationCollection cEvents = _parentForm.MenstrualCollection[dt].DaysSpecification;
@@ -947,7 +947,7 @@ namespace LadyCalendar
                 // handler, which clears the stored value.
                 if (string.IsNullOrEmpty(tbTemperature.Text))
                 {
-                    this.hcbTemperature_Click(null, null);
+                    this.pnTemperature_Click(null, null);
                 }                
                 else if (isOk && t >= 0 && t <= 150)
                 {
@@ -965,7 +965,7 @@ namespace LadyCalendar
             }
             else
             {
-                this.hcbTemperature_Click(null, null);
+                this.pnTemperature_Click(null, null);
             }
         }
 

@@ -179,7 +179,7 @@ namespace LadyCalendar.Tests
         {
             TextBox box = Field<TextBox>(_page, "tbTemperature");
             ClickDay(_calendar, _day);
-            ClickPanel("pnTemperature", "hcbTemperature_Click");
+            ClickPanel("pnTemperature", "pnTemperature_Click");
             KeyPressEventArgs letter = new KeyPressEventArgs('a');
             Invoke(_page, "tbTemperature_KeyPress", box, letter);
             Assert.True(letter.Handled);
@@ -202,7 +202,7 @@ namespace LadyCalendar.Tests
             Assert.Equal(new[] { Text("Calendar_InvalidTemperature"), Text("Calendar_InvalidTemperature") }, Messages);
             Assert.Equal(36.6, Day(_day).Temperature);
 
-            ClickPanel("pnTemperature", "hcbTemperature_Click");
+            ClickPanel("pnTemperature", "pnTemperature_Click");
             Assert.False(Day(_day).IsTemperatureExists);
             Assert.Null(Drawn(_day));
         }
