@@ -797,10 +797,10 @@ namespace LadyCalendar
         {
 
             XmlNodeList menstr = node.GetElementsByTagName(DEF_MENSTRUAL_CYCLE_INFO_NODE_NAME);
-            ParseSingleMenstrualCycleInfo(menstr);
+            ParseMenstrualCycleInfoList(menstr);
         }
         
-        private void ParseSingleMenstrualCycleInfo(XmlNodeList list)
+        private void ParseMenstrualCycleInfoList(XmlNodeList list)
         {
             for (int i = 0, count = list.Count; i < count; ++i)
             {
